@@ -328,7 +328,6 @@ namespace GenTree
 
 
                     FileStream fs = new FileStream(iControls.PhotosDir + Pic[j].Name, FileMode.Open, FileAccess.Read);
-                    object o = iMetadata.GetDate(fs);
                     Image img = Image.FromStream(fs);
                     SetOrientation(img);
                     Pic[j].Photo.Image = ResizeImg(img, 200, 200);

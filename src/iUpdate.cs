@@ -1,5 +1,6 @@
 using System;
 using System.Net;
+using System.Configuration;
 using System.IO;
 using System.Diagnostics;
 using GenTree.Properties;
@@ -29,7 +30,7 @@ namespace GenTree
 
         public static void CheckUpdate()
         {
-            ServerVersion = "http://updates.example/gentree/version.ini";
+            ServerVersion = ConfigurationManager.AppSettings["UpdateServer"] + "version.ini";
             try
             {
                 FileVersionInfo myFileVersionInfo = FileVersionInfo.GetVersionInfo("GenTree.exe");
@@ -63,7 +64,7 @@ namespace GenTree
 
         private static void Download()
         {
-            Uri downloadFile = new Uri("http://updates.example/gentree/GenTree.exe");
+            Uri downloadFile = new Uri(ConfigurationManager.AppSettings["UpdateServer"] + "GenTree.exe");
             webClient.DownloadFileAsync(downloadFile, "GenTree.new");
             webClient.DownloadProgressChanged += webClient_DownloadProgressChanged;
             webClient.DownloadFileCompleted += webClient_DownloadFileCompleted;

@@ -1,0 +1,20 @@
+using System;
+using System.Windows.Forms;
+
+namespace GenTree
+{
+    static class Program
+    {
+        /// <summary>
+        /// Точка входа: открывает главное окно и держит цикл сообщений, пока оно не закрыто
+        /// </summary>
+        [STAThread]
+        static void Main()
+        {
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+            iForms.CreateGenTreeForm();
+            Application.Run(Form1.SelfRef);
+        }
+    }
+}
