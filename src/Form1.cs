@@ -67,6 +67,7 @@ namespace GenTree
                 }
             }
             dataGridView1_SelectionChanged(dataGridView1, EventArgs.Empty);
+            toolStripStatusLabel1.Text = "Кол-во людей: " + iControls.HActive;
         }
 
         /// <summary>

@@ -70,7 +70,7 @@ namespace GenTree
             // textBoxFirstname
             // 
             this.textBoxFirstname.Name = "textBoxFirstname";
-            this.textBoxFirstname.Location = new System.Drawing.Point(150, 12);
+            this.textBoxFirstname.Location = new System.Drawing.Point(165, 12);
             this.textBoxFirstname.Size = new System.Drawing.Size(200, 20);
             // 
             // labelLastname
@@ -83,7 +83,7 @@ namespace GenTree
             // textBoxLastname
             // 
             this.textBoxLastname.Name = "textBoxLastname";
-            this.textBoxLastname.Location = new System.Drawing.Point(150, 42);
+            this.textBoxLastname.Location = new System.Drawing.Point(165, 42);
             this.textBoxLastname.Size = new System.Drawing.Size(200, 20);
             // 
             // labelFathername
@@ -96,7 +96,7 @@ namespace GenTree
             // textBoxFathername
             // 
             this.textBoxFathername.Name = "textBoxFathername";
-            this.textBoxFathername.Location = new System.Drawing.Point(150, 72);
+            this.textBoxFathername.Location = new System.Drawing.Point(165, 72);
             this.textBoxFathername.Size = new System.Drawing.Size(200, 20);
             // 
             // labelGirlname
@@ -109,7 +109,7 @@ namespace GenTree
             // textBoxGirlname
             // 
             this.textBoxGirlname.Name = "textBoxGirlname";
-            this.textBoxGirlname.Location = new System.Drawing.Point(150, 102);
+            this.textBoxGirlname.Location = new System.Drawing.Point(165, 102);
             this.textBoxGirlname.Size = new System.Drawing.Size(200, 20);
             // 
             // labelSex
@@ -126,7 +126,7 @@ namespace GenTree
             this.comboBoxSex.Items.AddRange(new object[] {
             "Муж",
             "Жен"});
-            this.comboBoxSex.Location = new System.Drawing.Point(150, 132);
+            this.comboBoxSex.Location = new System.Drawing.Point(165, 132);
             this.comboBoxSex.Size = new System.Drawing.Size(100, 21);
             // 
             // labelFather
@@ -140,8 +140,8 @@ namespace GenTree
             // 
             this.comboBoxFather.Name = "comboBoxFather";
             this.comboBoxFather.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.comboBoxFather.Location = new System.Drawing.Point(150, 162);
-            this.comboBoxFather.Size = new System.Drawing.Size(390, 21);
+            this.comboBoxFather.Location = new System.Drawing.Point(165, 162);
+            this.comboBoxFather.Size = new System.Drawing.Size(375, 21);
             // 
             // labelMother
             // 
@@ -154,8 +154,8 @@ namespace GenTree
             // 
             this.comboBoxMother.Name = "comboBoxMother";
             this.comboBoxMother.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.comboBoxMother.Location = new System.Drawing.Point(150, 192);
-            this.comboBoxMother.Size = new System.Drawing.Size(390, 21);
+            this.comboBoxMother.Location = new System.Drawing.Point(165, 192);
+            this.comboBoxMother.Size = new System.Drawing.Size(375, 21);
             // 
             // labelBirth
             // 
@@ -167,19 +167,19 @@ namespace GenTree
             // textBoxBirthDay
             // 
             this.textBoxBirthDay.Name = "textBoxBirthDay";
-            this.textBoxBirthDay.Location = new System.Drawing.Point(150, 222);
+            this.textBoxBirthDay.Location = new System.Drawing.Point(165, 222);
             this.textBoxBirthDay.Size = new System.Drawing.Size(40, 20);
             // 
             // textBoxBirthMonth
             // 
             this.textBoxBirthMonth.Name = "textBoxBirthMonth";
-            this.textBoxBirthMonth.Location = new System.Drawing.Point(196, 222);
+            this.textBoxBirthMonth.Location = new System.Drawing.Point(211, 222);
             this.textBoxBirthMonth.Size = new System.Drawing.Size(40, 20);
             // 
             // textBoxBirthYear
             // 
             this.textBoxBirthYear.Name = "textBoxBirthYear";
-            this.textBoxBirthYear.Location = new System.Drawing.Point(242, 222);
+            this.textBoxBirthYear.Location = new System.Drawing.Point(257, 222);
             this.textBoxBirthYear.Size = new System.Drawing.Size(60, 20);
             // 
             // checkBoxAlive
@@ -188,7 +188,7 @@ namespace GenTree
             this.checkBoxAlive.AutoSize = true;
             this.checkBoxAlive.Checked = true;
             this.checkBoxAlive.CheckState = System.Windows.Forms.CheckState.Checked;
-            this.checkBoxAlive.Location = new System.Drawing.Point(150, 252);
+            this.checkBoxAlive.Location = new System.Drawing.Point(165, 252);
             this.checkBoxAlive.Text = "Жив";
             // 
             // labelDeath
@@ -201,19 +201,19 @@ namespace GenTree
             // textBoxDeathDay
             // 
             this.textBoxDeathDay.Name = "textBoxDeathDay";
-            this.textBoxDeathDay.Location = new System.Drawing.Point(150, 282);
+            this.textBoxDeathDay.Location = new System.Drawing.Point(165, 282);
             this.textBoxDeathDay.Size = new System.Drawing.Size(40, 20);
             // 
             // textBoxDeathMonth
             // 
             this.textBoxDeathMonth.Name = "textBoxDeathMonth";
-            this.textBoxDeathMonth.Location = new System.Drawing.Point(196, 282);
+            this.textBoxDeathMonth.Location = new System.Drawing.Point(211, 282);
             this.textBoxDeathMonth.Size = new System.Drawing.Size(40, 20);
             // 
             // textBoxDeathYear
             // 
             this.textBoxDeathYear.Name = "textBoxDeathYear";
-            this.textBoxDeathYear.Location = new System.Drawing.Point(242, 282);
+            this.textBoxDeathYear.Location = new System.Drawing.Point(257, 282);
             this.textBoxDeathYear.Size = new System.Drawing.Size(60, 20);
             // 
             // labelAbout
@@ -227,29 +227,29 @@ namespace GenTree
             // 
             this.textBoxAbout.Name = "textBoxAbout";
             this.textBoxAbout.Multiline = true;
-            this.textBoxAbout.Location = new System.Drawing.Point(150, 312);
-            this.textBoxAbout.Size = new System.Drawing.Size(390, 80);
+            this.textBoxAbout.Location = new System.Drawing.Point(165, 312);
+            this.textBoxAbout.Size = new System.Drawing.Size(375, 80);
             // 
             // pictureBoxPortrait
             // 
             this.pictureBoxPortrait.Name = "pictureBoxPortrait";
             this.pictureBoxPortrait.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.pictureBoxPortrait.Location = new System.Drawing.Point(370, 12);
-            this.pictureBoxPortrait.Size = new System.Drawing.Size(170, 110);
+            this.pictureBoxPortrait.Location = new System.Drawing.Point(385, 12);
+            this.pictureBoxPortrait.Size = new System.Drawing.Size(155, 110);
             this.pictureBoxPortrait.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
             // 
             // buttonPortrait
             // 
             this.buttonPortrait.Name = "buttonPortrait";
-            this.buttonPortrait.Location = new System.Drawing.Point(370, 127);
-            this.buttonPortrait.Size = new System.Drawing.Size(170, 23);
+            this.buttonPortrait.Location = new System.Drawing.Point(385, 127);
+            this.buttonPortrait.Size = new System.Drawing.Size(155, 23);
             this.buttonPortrait.Text = "Портрет...";
             this.buttonPortrait.Click += new System.EventHandler(this.buttonPortrait_Click);
             // 
             // buttonOK
             // 
             this.buttonOK.Name = "buttonOK";
-            this.buttonOK.Location = new System.Drawing.Point(360, 407);
+            this.buttonOK.Location = new System.Drawing.Point(365, 407);
             this.buttonOK.Size = new System.Drawing.Size(85, 25);
             this.buttonOK.Text = "OK";
             this.buttonOK.Click += new System.EventHandler(this.buttonOK_Click);
