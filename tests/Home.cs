@@ -4,6 +4,7 @@ using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using System.Xml;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -82,6 +83,24 @@ namespace GenTree.Tests
         {
             iForms.CreateGenTreeForm();
             return Form1.SelfRef;
+        }
+
+        /// <summary>
+        /// The main window's list of people
+        /// </summary>
+        public static DataGridView Grid(Form1 form)
+        {
+            return Find<DataGridView>(form, "dataGridView1");
+        }
+
+        /// <summary>
+        /// A human element of the saved data/Humans.xml
+        /// </summary>
+        public static XmlNode Saved(long id)
+        {
+            XmlDocument saved = new XmlDocument();
+            saved.Load(iXml.HumansPath);
+            return saved.SelectSingleNode("/humans/human[@id='" + id + "']");
         }
 
         public static T Find<T>(Form form, string name) where T : Control

@@ -17,19 +17,12 @@ namespace GenTree.Tests
             Home.Find<Button>(dialog, button).PerformClick();
         }
 
-        static XmlNode Saved(long id)
-        {
-            XmlDocument saved = new XmlDocument();
-            saved.Load(iXml.HumansPath);
-            return saved.SelectSingleNode("/humans/human[@id='" + id + "']");
-        }
-
         [Fact]
         public void AddSavesChildWithPortraitAndUnknownParts()
         {
             Home.New(Home.Family);
             Form1 form = Home.Open();
-            DataGridView grid = Home.Find<DataGridView>(form, "dataGridView1");
+            DataGridView grid = Home.Grid(form);
             string picture = Home.Picture("face.png");
 
             Home.When(f => f is Form2, dialog =>
@@ -42,7 +35,7 @@ namespace GenTree.Tests
 
             Assert.Equal(8, iControls.HID);
             Assert.Equal("Дарья", iControls.H[8].firstname);
-            XmlNode saved = Saved(8);
+            XmlNode saved = Home.Saved(8);
             Assert.Equal("0", saved.Attributes["fid"].Value);
             Assert.Equal("4", saved.Attributes["mid"].Value);
             Assert.Equal("0", saved.Attributes["birthmonth"].Value);
@@ -57,7 +50,7 @@ namespace GenTree.Tests
         {
             Home.New(Home.Family);
             Form1 form = Home.Open();
-            DataGridView grid = Home.Find<DataGridView>(form, "dataGridView1");
+            DataGridView grid = Home.Grid(form);
             grid.CurrentCell = grid.Rows[5].Cells[0];
 
             Home.When(f => f is Form2, dialog =>
@@ -70,7 +63,7 @@ namespace GenTree.Tests
             Home.When(f => f is Form2, dialog => Fill(dialog, "buttonOK", "textBoxBirthDay", "7", "comboBoxFather", ""));
             Home.Click(grid.ContextMenuStrip, "cMenuChangeHuman");
 
-            XmlNode saved = Saved(6);
+            XmlNode saved = Home.Saved(6);
             Assert.Equal("7", saved.Attributes["birthday"].Value);
             Assert.Equal("1980", saved.Attributes["birthyear"].Value);
             Assert.Equal("0", saved.Attributes["fid"].Value);

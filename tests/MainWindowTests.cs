@@ -1,7 +1,6 @@
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using System.Xml;
 using Xunit;
 
 namespace GenTree.Tests
@@ -27,7 +26,7 @@ namespace GenTree.Tests
         {
             Home.New(Home.Family);
             Form1 form = Home.Open();
-            DataGridView grid = Home.Find<DataGridView>(form, "dataGridView1");
+            DataGridView grid = Home.Grid(form);
 
             // Борис is deleted and not listed
             Assert.Equal(6, grid.Rows.Count);
@@ -51,15 +50,13 @@ namespace GenTree.Tests
         {
             Home.New(Home.Family);
             Form1 form = Home.Open();
-            DataGridView grid = Home.Find<DataGridView>(form, "dataGridView1");
+            DataGridView grid = Home.Grid(form);
 
             grid.CurrentCell = grid.Rows[5].Cells[0];
             Home.Click(grid.ContextMenuStrip, "cMenuDeleteHuman");
 
             Assert.DoesNotContain(grid.Rows.Cast<DataGridViewRow>(), r => (long)r.Cells[0].Value == 6);
-            XmlDocument saved = new XmlDocument();
-            saved.Load(iXml.HumansPath);
-            Assert.Equal("0", saved.SelectSingleNode("/humans/human[@id='6']/@active").Value);
+            Assert.Equal("0", Home.Saved(6).Attributes["active"].Value);
             form.Close();
         }
     }
