@@ -12,7 +12,6 @@ namespace GenTree
         static void Main()
         {
             Application.EnableVisualStyles();
-            Application.SetCompatibleTextRenderingDefault(false);
             iForms.CreateGenTreeForm();
             Application.Run(Form1.SelfRef);
         }
