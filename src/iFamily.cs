@@ -110,6 +110,8 @@ namespace GenTree
             string name = fi.Name;
             string ext = fi.Extension;
             string newFName = Environment.CurrentDirectory + "/archive/portraits/portrait_" + id + fi.Extension;
+            if (fi.FullName == Path.GetFullPath(newFName))
+                return;
             if (File.Exists(newFName))
                 File.Delete(newFName);
             
@@ -120,9 +122,7 @@ namespace GenTree
 
         public static void RefreshGrid(bool newH)
         {
-            Form1 frm = new Form1();
-            frm.RefreshGrid(newH);
-            MessageBox.Show("доходит");
+            Form1.SelfRef.RefreshGrid(newH);
         }   
 
 

@@ -19,6 +19,7 @@ namespace GenTree
             form.ShowChange(i);
             form.ShowDialog();
             form.BringToFront();           
+            form.Dispose();
         }
 
         public static void ShowAddHumanForm(Form1 frm, long i)
@@ -27,6 +28,7 @@ namespace GenTree
             form.ShowAdd(i);
             form.ShowDialog();
             form.BringToFront();
+            form.Dispose();
         }
 
         public static void ShowEditPhotoForm(Form1 frm, long i)
@@ -35,12 +37,14 @@ namespace GenTree
             form.ShowEdit(i);
             form.ShowDialog();
             form.BringToFront();
+            form.Dispose();
         }
 
         public static void ShowAddPhotoForm(Form1 frm, long i)
         {
             Form3 form = new Form3();
             form.ShowAdd(i);
+            form.Dispose();
         }
 
 

@@ -53,7 +53,7 @@ namespace GenTree
             BitmapSource bitmapSource = BitmapFrame.Create(fs);
             BitmapMetadata BitmapInfo = (BitmapMetadata)bitmapSource.Metadata;
 
-            string str = BitmapInfo.Author.ToString();
+            string str = BitmapInfo.Author == null ? null : string.Join("; ", BitmapInfo.Author);
 
             return str;
         }
@@ -193,7 +193,7 @@ namespace GenTree
             BitmapSource bitmapSource = BitmapFrame.Create(fs);
             BitmapMetadata BitmapInfo = (BitmapMetadata)bitmapSource.Metadata;
 
-            string str = BitmapInfo.Keywords.ToString();
+            string str = BitmapInfo.Keywords == null ? null : string.Join("; ", BitmapInfo.Keywords);
 
             return str;
         }

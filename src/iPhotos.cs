@@ -281,6 +281,7 @@ namespace GenTree
                     g.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.HighQualityBicubic;
                     g.DrawImage(img, -X, -Y, Int_NewWidth, Int_NewHeight);
                 }
+                img.Dispose();
             }
             catch
             {
@@ -320,6 +321,7 @@ namespace GenTree
             foreach (var file in Files)
             {
                 j++;
+                Image thumb;
 
                 try
                 {
@@ -327,24 +329,21 @@ namespace GenTree
                     Pic[j].Path = file.DirectoryName;
 
 
-                    FileStream fs = new FileStream(iControls.PhotosDir + Pic[j].Name, FileMode.Open, FileAccess.Read);
-                    Image img = Image.FromStream(fs);
-                    SetOrientation(img);
-                    Pic[j].Photo.Image = ResizeImg(img, 200, 200);
-
-
-                    fs.Close();
-                    fs.Dispose();
-                    img.Dispose();
+                    using (FileStream fs = new FileStream(iControls.PhotosDir + Pic[j].Name, FileMode.Open, FileAccess.Read))
+                    using (Image img = Image.FromStream(fs))
+                    {
+                        SetOrientation(img);
+                        thumb = ResizeImg(img, 200, 200);
+                    }
 
                 }
                 catch
                 {
-                    Pic[j].Photo.Image = new Bitmap(Resources.error);
+                    thumb = new Bitmap(Resources.error);
                 }
 
                 decimal progress = Math.Ceiling((decimal)j / PBase * 100);
-                iProcess.BW_IMG.ReportProgress(Convert.ToInt32(progress));
+                iProcess.BW_IMG.ReportProgress(Convert.ToInt32(progress), Tuple.Create(j, thumb));
 
                 if (iProcess.BW_IMG.CancellationPending)
                 {
@@ -365,7 +364,7 @@ namespace GenTree
 
             foreach (var prop in io.PropertyItems)
             {
-                if (prop.Id == 274 || prop.Id == 5029 || prop.Id == 274)
+                if (prop.Id == 274 || prop.Id == 0x5029 || prop.Id == 274)
                 {
                     int orientation = prop.Value[0];
 
@@ -390,8 +389,14 @@ namespace GenTree
             return htfi;
         }
 
+        /// <summary>
+        /// Миниатюра, готовая в фоновом потоке, ставится на место в потоке окна
+        /// </summary>
         public static void BW_IMG_Load_ProgressChanged(object sender, ProgressChangedEventArgs e)
         {
+            Tuple<int, Image> thumb = e.UserState as Tuple<int, Image>;
+            if (thumb != null)
+                Pic[thumb.Item1].Photo.Image = thumb.Item2;
         }
 
         public static void BW_IMG_Load_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)

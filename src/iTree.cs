@@ -17,7 +17,7 @@ namespace GenTree
             // k counts the distinct partners stored so far; it is decremented again when a
             // candidate turns out to be a duplicate.
             int k = 0;
-            long[] FoundPartner = new long[30];
+            long[] FoundPartner = new long[Humans.Length];
             // Scans every array slot, so each slot from 1 up to the array length must hold a
             // struct; unread slots are default with active false and are skipped.
             for (int i = 1; i < Humans.Length; i++)
@@ -71,7 +71,7 @@ namespace GenTree
         public static long[] FindChilds(Humans[] Humans, long Number)
         {
             int k = 0;
-            long[] FoundChild = new long[30];
+            long[] FoundChild = new long[Humans.Length];
             for (int i = 1; i < Humans.Length; i++)
             {
                 if (i != Number && Humans[i].active)
@@ -95,7 +95,7 @@ namespace GenTree
         public static long[] FindHouse(Humans[] Humans, long Number)
         {
             int k = 0;
-            long[] FoundHouse = new long[30];
+            long[] FoundHouse = new long[Humans.Length];
             for (int i = 1; i < Humans.Length; i++)
             {
                 if (i != Number && Humans[i].active)

@@ -78,7 +78,7 @@ namespace GenTree
 
         private static void webClient_DownloadFileCompleted(object sender, System.ComponentModel.AsyncCompletedEventArgs e)
         {
-            if (File.Exists("GenTree.new"))
+            if (e.Error == null && !e.Cancelled && File.Exists("GenTree.new"))
             {
                 try
                 {

@@ -42,6 +42,17 @@ namespace GenTree.Tests
             Assert.Equal("2005", saved.Attributes["birthyear"].Value);
             Assert.Equal("portrait_8.png", saved.Attributes["portrait"].Value);
             Assert.Equal(File.ReadAllBytes(picture), File.ReadAllBytes("archive/portraits/portrait_8.png"));
+
+            // Choosing her stored portrait again keeps it
+            Home.When(f => f is Form2, dialog =>
+            {
+                Home.PickFile(iControls.AvatarsDir + "portrait_8.png");
+                Home.Find<Button>(dialog, "buttonPortrait").PerformClick();
+                Fill(dialog, "buttonOK");
+            });
+            Home.Click(grid.ContextMenuStrip, "cMenuChangeHuman");
+
+            Assert.Equal(File.ReadAllBytes(picture), File.ReadAllBytes("archive/portraits/portrait_8.png"));
             form.Close();
         }
 

@@ -59,5 +59,19 @@ namespace GenTree.Tests
             Assert.Equal("0", Home.Saved(6).Attributes["active"].Value);
             form.Close();
         }
+
+        [Fact]
+        public void FamilyRefreshShowsAddedPersonInOpenWindow()
+        {
+            Home.New(Home.Family);
+            Form1 form = Home.Open();
+
+            iFamily.AddHuman("Дарья", "Петров", "", "", "Жен", 3, 4, 0, 0, 2005, true, 0, 0, 0, "");
+            iFamily.RefreshGrid(true);
+
+            Assert.Same(form, Form1.SelfRef);
+            Assert.Equal("Дарья Петров ", Home.Grid(form).CurrentRow.Cells[1].Value);
+            form.Close();
+        }
     }
 }
