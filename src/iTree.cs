@@ -31,15 +31,15 @@ namespace GenTree
                         if (Humans[i].mid != 0)
                         {
                             k++;
-                            bool ifPartnerFound = true;
+                            bool isNewPartner = true;
                             // Checks the slot just reserved too, which is still 0 and so never
                             // matches a nonzero id.
                             for (int j = 1; j <= k; j++)
                             {
                                 if (FoundPartner[j] == Humans[i].mid)
-                                { ifPartnerFound = false; break; }
+                                { isNewPartner = false; break; }
                             }
-                            if (ifPartnerFound) FoundPartner[k] = Humans[i].mid; else k--;
+                            if (isNewPartner) FoundPartner[k] = Humans[i].mid; else k--;
                         }
                     }
                     // The mirror case for a person recorded as mother: the partner is the child's
@@ -49,13 +49,13 @@ namespace GenTree
                         if (Humans[i].fid != 0)
                         {
                             k++;
-                            bool ifFatherFound = true;
+                            bool isNewPartner = true;
                             for (int j = 1; j <= k; j++)
                             {
                                 if (FoundPartner[j] == Humans[i].fid)
-                                { ifFatherFound = false; break; }
+                                { isNewPartner = false; break; }
                             }
-                            if (ifFatherFound) FoundPartner[k] = Humans[i].fid; else k--;
+                            if (isNewPartner) FoundPartner[k] = Humans[i].fid; else k--;
                         }
                     }
                 }
