@@ -238,7 +238,6 @@ namespace GenTree
                 g.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.HighQuality;
                 g.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.HighQualityBicubic;
                 g.DrawImage(image, 0, 0, k1, k2);
-                g.Dispose();
             }
             return newImage;
         }
@@ -333,7 +332,7 @@ namespace GenTree
                     using (Image img = Image.FromStream(fs))
                     {
                         SetOrientation(img);
-                        thumb = ResizeImg(img, 200, 200);
+                        thumb = ResizeImg(img, PicW, PicH);
                     }
 
                 }
@@ -357,36 +356,34 @@ namespace GenTree
 
         }
 
-        public static Image SetOrientation(Image io)
+        public static Image SetOrientation(Image image)
         {
 
-            Image htfi = io;
-
-            foreach (var prop in io.PropertyItems)
+            foreach (var prop in image.PropertyItems)
             {
-                if (prop.Id == 274 || prop.Id == 0x5029 || prop.Id == 274)
+                if (prop.Id == 274 || prop.Id == 0x5029)
                 {
                     int orientation = prop.Value[0];
 
                     if (orientation == 6)
                     {
-                        htfi.RotateFlip(RotateFlipType.Rotate90FlipNone);
+                        image.RotateFlip(RotateFlipType.Rotate90FlipNone);
                         break;
                     }
                     else if (orientation == 8)
                     {
-                        htfi.RotateFlip(RotateFlipType.Rotate270FlipNone);
+                        image.RotateFlip(RotateFlipType.Rotate270FlipNone);
                         break;
                     }
                     else if (orientation == 3)
                     {
-                        htfi.RotateFlip(RotateFlipType.Rotate180FlipNone);
+                        image.RotateFlip(RotateFlipType.Rotate180FlipNone);
                         break;
                     }
                 }
             }
 
-            return htfi;
+            return image;
         }
 
         /// <summary>
