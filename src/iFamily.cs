@@ -45,7 +45,6 @@ namespace GenTree
             if (iControls.newpic == true)
             {
                 FileInfo fi = new FileInfo(iControls.newpicPath);
-                string n = fi.Name;
                 string ext = fi.Extension;
                 AddPortrait(iControls.HID, fi.FullName);
                 iControls.H[iControls.HID].portrait = "portrait_" + iControls.HID + ext;
@@ -105,10 +104,6 @@ namespace GenTree
         public static void AddPortrait(long id, string filename)
         {    
             FileInfo fi = new FileInfo(filename);
-            string fname = fi.FullName;
-            string pname = fi.DirectoryName;
-            string name = fi.Name;
-            string ext = fi.Extension;
             string newFName = Environment.CurrentDirectory + "/archive/portraits/portrait_" + id + fi.Extension;
             if (fi.FullName == Path.GetFullPath(newFName))
                 return;

@@ -54,8 +54,6 @@ namespace GenTree
                 // The writer must be closed before Load so the file is flushed and no longer
                 // locked.
                 xtw.Close();
-                xtw.Dispose();
-                xtw = null;
                 xd.Load(filepath);
             }
             catch 
@@ -72,7 +70,6 @@ namespace GenTree
             iControls.HBase = ReadCount(iControls.HumansXML);//сколько людей всего
             for (long i = 1; i <= iControls.HBase; i++)
             {
-                iControls.H[i] = new Humans();
                 iControls.H[i] = ReadFromXML_(iControls.HumansXML, i);
                 if (iControls.H[i].active) iControls.HActive++;
                 // HID ends as the id of the last numbered record, which is the largest only while
@@ -115,8 +112,7 @@ namespace GenTree
         /// <returns></returns>
         public static Humans ReadFromXML_(XmlDocument xd, long _number)
         {
-            Humans hm;
-            hm = new Humans();
+            Humans hm = new Humans();
             String ATT_number, ATT_id, ATT_fid, ATT_mid, ATT_firstname,
             ATT_lastname, ATT_fathername, ATT_girlname, ATT_sex, ATT_birthday, ATT_birthmonth, ATT_birthyear,
             ATT_alive, ATT_deathday, ATT_deathmonth, ATT_deathyear, ATT_portrait, ATT_about, ATT_active;
