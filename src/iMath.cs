@@ -49,22 +49,22 @@ namespace GenTree
         {
             long ret = 0;
             int brs = 0;
-            string var = "";
-            Boolean o = false;
+            string digits = "";
+            Boolean inBrackets = false;
             for (int i = 0; i < text.Length; i++)
             {
                 if (text[i] == ']')
                 {
-                    o = false;
-                    ret = Convert.ToInt64(var);
+                    inBrackets = false;
+                    ret = Convert.ToInt64(digits);
                 }
 
-                if (o == true)
-                    var += text[i].ToString();
+                if (inBrackets == true)
+                    digits += text[i].ToString();
 
                 if (text[i] == '[')
                 {
-                    o = true;
+                    inBrackets = true;
                     brs = 1;
                 }
 
