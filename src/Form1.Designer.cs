@@ -54,7 +54,7 @@ namespace GenTree
             this.labelMother = new System.Windows.Forms.Label();
             this.labelPartners = new System.Windows.Forms.Label();
             this.labelChilds = new System.Windows.Forms.Label();
-            this.labelHouse = new System.Windows.Forms.Label();
+            this.labelSiblings = new System.Windows.Forms.Label();
             this.textBoxAbout = new System.Windows.Forms.TextBox();
             this.tabPagePhotos = new System.Windows.Forms.TabPage();
             this.panelPhoto = new System.Windows.Forms.Panel();
@@ -208,7 +208,7 @@ namespace GenTree
             this.panelCard.Controls.Add(this.labelMother);
             this.panelCard.Controls.Add(this.labelPartners);
             this.panelCard.Controls.Add(this.labelChilds);
-            this.panelCard.Controls.Add(this.labelHouse);
+            this.panelCard.Controls.Add(this.labelSiblings);
             this.panelCard.Controls.Add(this.textBoxAbout);
             this.panelCard.Dock = System.Windows.Forms.DockStyle.Fill;
             this.panelCard.FlowDirection = System.Windows.Forms.FlowDirection.TopDown;
@@ -259,11 +259,11 @@ namespace GenTree
             this.labelChilds.MaximumSize = new System.Drawing.Size(420, 0);
             this.labelChilds.Name = "labelChilds";
             // 
-            // labelHouse
+            // labelSiblings
             // 
-            this.labelHouse.AutoSize = true;
-            this.labelHouse.MaximumSize = new System.Drawing.Size(420, 0);
-            this.labelHouse.Name = "labelHouse";
+            this.labelSiblings.AutoSize = true;
+            this.labelSiblings.MaximumSize = new System.Drawing.Size(420, 0);
+            this.labelSiblings.Name = "labelSiblings";
             // 
             // textBoxAbout
             // 
@@ -375,7 +375,7 @@ namespace GenTree
         private System.Windows.Forms.Label labelMother;
         private System.Windows.Forms.Label labelPartners;
         private System.Windows.Forms.Label labelChilds;
-        private System.Windows.Forms.Label labelHouse;
+        private System.Windows.Forms.Label labelSiblings;
         private System.Windows.Forms.TextBox textBoxAbout;
         private System.Windows.Forms.TabPage tabPagePhotos;
         public System.Windows.Forms.Panel panelPhoto;

@@ -101,7 +101,7 @@ namespace GenTree
             labelMother.Text = "Мать: " + iMath.GiveFullNameMother(H, id);
             labelPartners.Text = "Супруги: " + Names(iTree.FindPartner(H, id));
             labelChilds.Text = "Дети: " + Names(iTree.FindChilds(H, id));
-            labelHouse.Text = "Братья и сёстры: " + Names(iTree.FindHouse(H, id));
+            labelSiblings.Text = "Братья и сёстры: " + Names(iTree.FindSiblings(H, id));
             textBoxAbout.Text = H[id].about;
         }
 

@@ -92,10 +92,10 @@ namespace GenTree
         /// <param name="Humans">Массив людей</param>
         /// <param name="Number">Номер человека</param>
         /// <returns></returns>
-        public static long[] FindHouse(Humans[] Humans, long Number)
+        public static long[] FindSiblings(Humans[] Humans, long Number)
         {
             int k = 0;
-            long[] FoundHouse = new long[Humans.Length];
+            long[] FoundSiblings = new long[Humans.Length];
             for (int i = 1; i < Humans.Length; i++)
             {
                 if (i != Number && Humans[i].active)
@@ -103,11 +103,11 @@ namespace GenTree
                     if ((Humans[i].fid == Humans[Number].fid && Humans[i].fid != 0) || (Humans[i].mid == Humans[Number].mid && Humans[i].mid != 0))
                     {
                         k++;
-                        FoundHouse[k] = Humans[i].id;
+                        FoundSiblings[k] = Humans[i].id;
                     }
                 }
             }
-            return FoundHouse;
+            return FoundSiblings;
         }
     }
 }

@@ -37,7 +37,7 @@ namespace GenTree.Tests
             Assert.Equal("Отец: Иван Петров  [1]", Home.Find<Label>(form, "labelFather").Text);
             Assert.Equal("Супруги: Анна Петров ", Home.Find<Label>(form, "labelPartners").Text);
             Assert.Equal("Дети: Алексей Петров ", Home.Find<Label>(form, "labelChilds").Text);
-            Assert.Equal("Братья и сёстры: Ольга Петров ", Home.Find<Label>(form, "labelHouse").Text);
+            Assert.Equal("Братья и сёстры: Ольга Петров ", Home.Find<Label>(form, "labelSiblings").Text);
 
             // Иван has two children with Мария: she is listed as his partner once
             grid.CurrentCell = grid.Rows[0].Cells[0];
